@@ -211,8 +211,25 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		// Finds Resources/PATH.* beside the program, ignoring case as Unity does. A line of the file is the path of a child.
+		static Dictionary<string, Object> loaded = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
+
 		public static Object Load (string path)
+		{
+			Object asset;
+			if (!loaded.TryGetValue(path, out asset) && (asset = Read(path)) != null)
+			{
+				loaded[path] = asset;
+			}
+			return asset;
+		}
+
+		public static void UnloadUnusedAssets ()
+		{
+			loaded.Clear();
+		}
+
+		// Finds Resources/PATH.* beside the program, ignoring case as Unity does. A line of the file is the path of a child.
+		static GameObject Read (string path)
 		{
 			string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
 			foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
@@ -235,11 +252,6 @@ namespace UnityEngine
 				}
 			}
 			return null;
-		}
-
-		public static void UnloadUnusedAssets ()
-		{
-			// Loaded assets are not kept, so none is left to unload.
 		}
 	}
 
