@@ -26,10 +26,14 @@ public static class Program
 		}
 	}
 
-	public static void Load (string level)
+	static Program ()
 	{
 		Engine.levels["Title"] = Scenes.Title;
 		Engine.levels["VR_Charac"] = Scenes.VR_Charac;
+	}
+
+	public static void Load (string level)
+	{
 		Engine.Load(level);
 		Engine.Frame();
 	}

@@ -74,7 +74,7 @@ namespace UnityEngine
 			Vector3 toCentre = transform.position - ray.origin;
 			float along = Vector3.Dot(toCentre, ray.direction);
 			float outside = Vector3.Dot(toCentre, toCentre) - radius * radius;
-			float miss = Vector3.Dot(toCentre, toCentre) - along * along - radius * radius;
+			float miss = outside - along * along;
 			if (outside <= 0 || along < 0 || miss > 0)
 			{
 				return -1;
