@@ -129,6 +129,8 @@ public class WalkTests
 		Do("click ModeB", "axis Horizontal 1", "axis Horizontal 0", "axis HeightY 1", "axis HeightY 0");
 		Near(new Vector3(-0.04f, 0.04f, 0), GameObject.Find("KeyCamera").transform.position);
 		Assert.Equal(new Vector3(0, 1, 105), GameObject.Find("First Person Controller").transform.position);
+		Do("click ModeA");
+		Near(new Vector3(-0.04f, 0.04f, 0), GameObject.Find("KeyCamera").transform.position);
 	}
 
 	[Fact]

@@ -17,8 +17,8 @@ public class CameraControll : MonoBehaviour {
 
 	private void camMoveKeyboard()
 	{
-		directionVector += new Vector3 (Input.GetAxis("Horizontal"), Input.GetAxis("HeightY"), Input.GetAxis("Vertical"))* 0.04F;
+		directionVector = new Vector3 (Input.GetAxis("Horizontal"), Input.GetAxis("HeightY"), Input.GetAxis("Vertical"))* 0.04F;
 
-		transform.position =  go_Cam.transform.localRotation * directionVector;
+		transform.position +=  go_Cam.transform.localRotation * directionVector;
 	}
 }
