@@ -26,7 +26,7 @@ public class Gui_Box : MonoBehaviour {
 	void OnGUI()
 	{
 		ShowFps();
-		GUI.Box(new Rect(10, 10, 160,20),"FPS : "+showFps.ToString());
+		GUI.Box(new Rect(10, 10, 160,20),"FPS : "+showFps);
 		GUI.Box(new Rect(10, 40, 160,20),"CamX : " + transform.position.x);
 		GUI.Box(new Rect(10, 70, 160,20),"CamY : " + transform.position.y);
 		

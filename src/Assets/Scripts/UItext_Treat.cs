@@ -303,15 +303,15 @@ public class UItext_Treat : MonoBehaviour {
 	
 	void testInput (int index) 
 	{	
-	_Title.text = _tKoDB.miniTitle[index-1].ToString();
-	_InContents.text = _tConDB._Txtcontent[index-1].ToString();
+	_Title.text = _tKoDB.miniTitle[index-1];
+	_InContents.text = _tConDB._Txtcontent[index-1];
 
 	}
 	
 	void txtEventInput (int index) 
 	{	
 
-		_EventTxt.text = _tEventDB._TxtEvent[index-1].ToString();
+		_EventTxt.text = _tEventDB._TxtEvent[index-1];
 	
 	}
 	
