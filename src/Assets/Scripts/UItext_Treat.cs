@@ -279,7 +279,7 @@ public class UItext_Treat : MonoBehaviour {
 		}
 		else
 		{
-			testInput(_ID);
+			txtInput(_ID);
 			UI_Plan.SetActive(true);
 			
 			_uiPanel.enabled = true;
@@ -301,7 +301,7 @@ public class UItext_Treat : MonoBehaviour {
 		
 	}
 	
-	void testInput (int index) 
+	void txtInput (int index) 
 	{	
 	_Title.text = _tKoDB.miniTitle[index-1];
 	_InContents.text = _tConDB._Txtcontent[index-1];
