@@ -40,7 +40,7 @@ public class ButtonManager : MonoBehaviour {
 		goCamC = GameObject.Find("CamC");
 		goCamD = GameObject.Find("CamD");
 
-		CamFarOptionInnite();
+		CamFarOptionInit();
 	}
 	
 	// Update is called once per frame
@@ -50,11 +50,11 @@ public class ButtonManager : MonoBehaviour {
 		}
 		
 		if(_Optionstate == true){
-			CamFarOptionInnite();
+			CamFarOptionInit();
 		}
 	}
 
-	private void CamFarOptionInnite(){
+	private void CamFarOptionInit(){
 		farClipp_BG = 250.0f * _uiSliderBG.sliderValue;
 		camBg.farClipPlane = farClipp_BG;
 
