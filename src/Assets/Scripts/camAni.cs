@@ -14,7 +14,7 @@ public class camAni : MonoBehaviour {
 	private bool oneStop = true;
 	private bool FOVoneStop = true;
 	
-	private float value=0.8f;
+	private float FOVstep=0.8f;
 	
 	// Use this for initialization
 	void Start () 
@@ -40,9 +40,9 @@ public class camAni : MonoBehaviour {
 		}
 		if(FOVoneStop)
 		{
-			camsky.camera.fieldOfView -= value;
-			camBg.camera.fieldOfView -= value;
-			camCahrac.camera.fieldOfView -= value;
+			camsky.camera.fieldOfView -= FOVstep;
+			camBg.camera.fieldOfView -= FOVstep;
+			camCahrac.camera.fieldOfView -= FOVstep;
 			
 			if(camsky.camera.fieldOfView <= 60)
 			{
